@@ -1,0 +1,24 @@
+namespace Rewards2Model
+{
+    using System.Collections.Generic;
+    
+    public class Customers
+    {
+        /// <summary>
+        /// Purchases starts as an empty set, so new customers can add purchases without a null
+        /// check.
+        /// </summary>
+        public Customers()
+        {
+            this.Purchases = new HashSet<Purchases>();
+        }
+    
+        public int Id { get; set; }
+        public string CustomerName { get; set; }
+        public CustomerTypeEnum CustomerType { get; set; }
+        public Location CustomerLocation { get; set; }
+
+
+        public virtual ICollection<Purchases> Purchases { get; set; }
+    }
+}
