@@ -6,11 +6,12 @@ namespace Rewards2Model
     {
         /// <summary>
         /// Purchases starts as an empty set, so new customers can add purchases without a null
-        /// check.
+        /// check; CustomerLocation starts empty, as Entity Framework requires a complex type.
         /// </summary>
         public Customers()
         {
             this.Purchases = new HashSet<Purchases>();
+            this.CustomerLocation = new Location();
         }
     
         public int Id { get; set; }
