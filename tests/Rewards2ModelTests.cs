@@ -36,8 +36,10 @@ namespace Rewards2Model
                 Assert.Equal(("Bob", CustomerTypeEnum.Manager, null, null), (bobRead.CustomerName, bobRead.CustomerType, bobRead.CustomerLocation.Telephone, bobRead.CustomerLocation.ZIPCode));
                 Assert.Equal(new[] { 5.25m, 19.99m }, annRead.Purchases.Select(p => p.Amount).OrderBy(a => a));
                 Assert.Equal(7m, bobRead.Purchases.Single().Amount);
-                Assert.All(annRead.Purchases, p => Assert.Same(annRead, p.Customer));
-                Assert.All(bobRead.Purchases, p => Assert.Equal(bob.Id, p.CustomersId));
+                foreach (var customer in new[] { annRead, bobRead })
+                {
+                    Assert.All(customer.Purchases, p => Assert.Equal((customer, customer.Id), (p.Customer, p.CustomersId)));
+                }
                 Assert.Equal(3, context.Database.SqlQuery<int>("SELECT Cust_Type FROM Customers WHERE Id = @p0", bob.Id).Single());
             }
         }
