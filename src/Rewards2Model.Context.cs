@@ -17,11 +17,11 @@ namespace Rewards2Model
         public System.Data.Entity.DbSet<Customers> Customers { get; set; }
         public System.Data.Entity.DbSet<Purchases> Purchases { get; set; }
 
-        protected override void OnModelCreating(System.Data.Entity.DbModelBuilder MB)
+        protected override void OnModelCreating(System.Data.Entity.DbModelBuilder modelBuilder)
         {
             // Only Customers gets explicit mapping; Purchases falls back to Entity Framework
             // conventions.
-            MB.Configurations.Add(new CustomerMap());       
+            modelBuilder.Configurations.Add(new CustomerMap());       
         }
     }
 }
