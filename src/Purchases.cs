@@ -8,7 +8,7 @@ namespace Rewards2Model
         public System.DateTime PurchaseDate { get; set; }
         public decimal Amount { get; set; }
         /// <summary>
-        /// Foreign key to Customers.Id, found by the Customer navigation property name plus Id.
+        /// Foreign key to Customers.Id, found by the Customers type name plus Id.
         /// </summary>
         public int CustomersId { get; set; }
     
